@@ -29,9 +29,9 @@ public class PropCollect : MonoBehaviour {
 		transform.parent.parent.parent.gameObject.SetActive (false);
 		NewPositionId = Random.Range (0, GcObjectSpawnerScript.ObjectSpawnPoints.Length);
 		for (int i = 0; i < GcObjectSpawnerScript.SelectedSpawnPoints.Length; i++) {
-			// When the pick matches an earlier entry, roll a new pick and step i back so that
+			// When the pick matches an entry up to i, roll a new pick and step i back so that
 			// entry is checked again.
-			for (int j = 0; j < i; j++) {
+			for (int j = 0; j <= i; j++) {
 				if (NewPositionId == GcObjectSpawnerScript.SelectedSpawnPoints[j]){
 					NewPositionId = Random.Range (0, GcObjectSpawnerScript.ObjectSpawnPoints.Length);
 					i--;

@@ -54,6 +54,8 @@ public class SceneManager : MonoBehaviour {
     // Use this for initialization
     private void Awake()
 	{
+		// Int_MissionType is static and outlives a scene load, so a new scene starts with no mission.
+		Int_MissionType = 0;
 		// Must run before Find("CoM") so the active car's CoM is the one found; Find skips
 		// inactive cars.
 		PoliceCars[PlayerPrefs.GetInt("CurrentCarId")].SetActive(true);
