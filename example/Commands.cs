@@ -151,7 +151,7 @@ namespace GameStart
 				if (member.DeclaringType == stop || member.DeclaringType == typeof(UnityEngine.Object)) continue;
 				object value = member is FieldInfo f ? f.GetValue(target) : ((PropertyInfo)member).GetValue(target);
 				if (value is string || value is bool || value is int || value is float || value is Enum || value is Vector3 || value is Color)
-					yield return prefix + member.Name + "=" + Convert.ToString(value, CultureInfo.InvariantCulture);
+					yield return prefix + member.Name + "=" + Convert.ToString(value, CultureInfo.InvariantCulture).Replace("\n", "\\n");
 				else if (value != null && value.GetType().IsNested && value.GetType().DeclaringType == target.GetType())
 					foreach (string inner in Values(value, prefix + member.Name + ".")) yield return inner;
 			}
