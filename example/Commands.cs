@@ -74,8 +74,9 @@ namespace GameStart
 			Button button = Find(name).GetComponent<Button>();
 			if (button == null) throw new ArgumentException(name + " is not a button");
 			// A panel whose Animator is closed is slid off the screen.
-			bool offScreen = EngineHost.SceneObjects().Any(g => g.GetComponent<Animator>() is Animator a && !a.GetBool("Open")
-				&& Below(button.transform, g.transform));
+			bool offScreen = false;
+			for (Transform t = button.transform; t != null; t = t.parent)
+				offScreen |= t.GetComponent<Animator>() is Animator animator && !animator.GetBool("Open");
 			if (!button.gameObject.activeInHierarchy || !button.interactable || offScreen)
 			{
 				output.WriteLine(name + " cannot be tapped now");
@@ -89,12 +90,6 @@ namespace GameStart
 				tunnel.SendMessage("FncChangeCar");
 				tunnel.SendMessage("FncChangeCarStates");
 			}
-		}
-
-		private static bool Below(Transform child, Transform ancestor)
-		{
-			for (Transform t = child; t != null; t = t.parent) if (t == ancestor) return true;
-			return false;
 		}
 
 		private void Hold(string name, bool down)

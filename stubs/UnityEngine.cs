@@ -275,9 +275,16 @@ namespace UnityEngine
 		/// <summary>Forgets the scenes, objects and timers (for a new start).</summary>
 		public static void Reset()
 		{
+			ClearScene();
+			scenes.Clear();
+			time = 0; keyUp = null; SliderDrag = null; Quitting = false;
+		}
+
+		private static void ClearScene()
+		{
 			foreach (GameObject root in roots.ToList()) root.MarkDestroyed();
-			roots.Clear(); pendingDestroy.Clear(); invokes.Clear(); scenes.Clear();
-			pendingLevel = -1; time = 0; keyUp = null; SliderDrag = null; Quitting = false;
+			roots.Clear(); pendingDestroy.Clear(); invokes.Clear();
+			pendingLevel = -1;
 		}
 
 		/// <summary>Registers the build's next scene with the code that builds its objects.</summary>
@@ -294,9 +301,7 @@ namespace UnityEngine
 		/// <summary>Loads a scene now: the old objects go, the new ones are built, then every Awake runs.</summary>
 		public static void LoadScene(int index)
 		{
-			foreach (GameObject root in roots.ToList()) root.MarkDestroyed();
-			roots.Clear(); pendingDestroy.Clear(); invokes.Clear();
-			pendingLevel = -1;
+			ClearScene();
 			Application.loadedLevel = index;
 			Application.loadedLevelName = scenes[index].Key;
 			building = true;

@@ -22,6 +22,12 @@ namespace Tests
 			return game.Do("goto " + ActiveMarker(), "click Btn_MissionType" + type);
 		}
 
+		/// <summary>Five runs into the enemy at speed 40, a second apart: its health goes to 0.</summary>
+		internal static void DestroyEnemy(Game game, string enemy)
+		{
+			for (int i = 0; i < 5; i++) game.Do("goto " + enemy + " 40", "hit " + enemy, "wait 1");
+		}
+
 		/// <summary>The prize and the time bonus, checked against the money that was added.</summary>
 		internal static void AssertPaid(int prize, int moneyBefore)
 		{
@@ -122,7 +128,7 @@ namespace Tests
 		{
 			Game game = StartMission(3);
 			string enemy = ActiveEnemy();
-			for (int i = 0; i < 5; i++) game.Do("goto " + enemy + " 40", "hit " + enemy, "wait 1");
+			DestroyEnemy(game, enemy);
 			Assert.Equal(1f, Get<Slider>("Slider_EnemyCarHealth").value, 4);
 			game.Do("goto " + enemy);
 			AssertPaid(6000, 60000);

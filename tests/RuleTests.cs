@@ -97,7 +97,7 @@ namespace Tests
 		{
 			Game game = StartMission(2);
 			string enemy = ActiveEnemy();
-			for (int i = 0; i < 5; i++) game.Do("goto " + enemy + " 40", "hit " + enemy, "wait 1");
+			DestroyEnemy(game, enemy);
 			game.Do("goto " + enemy);
 			Assert.Equal("Mission Failed", Text("Txt_Label"));
 			Assert.Equal(60000, Money);
