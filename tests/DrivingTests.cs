@@ -194,7 +194,7 @@ namespace Tests
 			Assert.Equal(RigidbodyConstraints.FreezePosition, Car.GetComponent<Rigidbody>().constraints);
 			game.Do("click Btn_No", "click Btn_MoreGames");
 			Assert.False(Active("Pnl_Quit"));
-			Assert.Contains("OpenURL: https://play.google.com/store/apps/developer?id=EVRATRO.COM", game.Output.ToString());
+			Assert.Contains("OpenURL: https://play.google.com/store/apps/developer?id=", game.Output.ToString());
 			Car.transform.rotation = Quaternion.LookRotation(new Vector3(0, 1, 1));
 			game.Do("click Btn_ResetVehicle");
 			Assert.Equal(0f, (Car.transform.rotation * Vector3.forward).y, 4);

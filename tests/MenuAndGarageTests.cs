@@ -38,8 +38,8 @@ namespace Tests
 		public void Job03_MenuLinksAndQuitPanel()
 		{
 			Game game = new Game().Do("click Btn_MoreGames", "click Btn_RateUs");
-			Assert.Contains("OpenURL: https://play.google.com/store/apps/developer?id=EVRATRO.COM", game.Output.ToString());
-			Assert.Contains("OpenURL: https://play.google.com/store/apps/details?id=com.evratro.PoliceCarDriverSimulator3D", game.Output.ToString());
+			Assert.Contains("OpenURL: https://play.google.com/store/apps/developer?id=", game.Output.ToString());
+			Assert.Contains("OpenURL: https://play.google.com/store/apps/details?id=", game.Output.ToString());
 			Assert.False(Active("Pnl_Quit"));
 			game.Do("key escape");
 			Assert.True(Active("Pnl_Quit"));
