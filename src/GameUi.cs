@@ -85,6 +85,10 @@ public class GameUi : MonoBehaviour {
 
     void Update ()
     {
+        // The fields below are looked up in Awake only in the gameplay scene.
+        if(Application.loadedLevelName != "S1_GamePlay")
+            return;
+
         if (Input.GetKeyUp(KeyCode.Escape))
         {
 
@@ -465,8 +469,7 @@ public class GameUi : MonoBehaviour {
             Btn_SaveMe.gameObject.SetActive(false);
         }
 
-		// Save Me is offered for both failure labels, but OnVideoFinished resumes only "Mission
-		// Failed".
+		// Save Me is offered for both failure labels, and OnVideoFinished resumes both.
 		if(Pnl_MissionComplete.transform.FindChild("Txt_Label").GetComponent<Text>().text == "Mission Failed" || 
 			Pnl_MissionComplete.transform.FindChild("Txt_Label").GetComponent<Text>().text == "Vehicle Damaged")
         {
@@ -578,8 +581,9 @@ public class GameUi : MonoBehaviour {
         Pnl_SelectMission.transform.parent.GetComponent<Image>().enabled = false;
         Pnl_MissionComplete.transform.parent.GetComponent<Animator>().SetBool("Open", false);
 
-		// Only "Mission Failed" resumes play; other labels just close the panel.
-		if(Pnl_MissionComplete.transform.FindChild("Txt_Label").GetComponent<Text>().text == "Mission Failed")
+		// Both failure labels that offer Save Me resume play; "Mission Complete" just closes the panel.
+		if(Pnl_MissionComplete.transform.FindChild("Txt_Label").GetComponent<Text>().text == "Mission Failed" ||
+			Pnl_MissionComplete.transform.FindChild("Txt_Label").GetComponent<Text>().text == "Vehicle Damaged")
 		{
 			// In missions 2 and 3 the enemy health bar is lowered by 0.3 and clamped at zero
 			// before play resumes.

@@ -253,7 +253,7 @@ public class SceneManager : MonoBehaviour {
 						{
 							Txt_MissionTime.text = string.Empty;
 							GameObject.Find("Pnl_MissionComplete").transform.FindChild("Txt_Label").GetComponent<Text>().text = "Mission Failed";
-							FncMissionEnd();
+							FncMissionFailed();
 						}
 					}
 					
@@ -326,7 +326,7 @@ public class SceneManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Unlike FncMissionEnd, a timeout ends the mission at any speed and reports no remaining time.
+	/// Unlike FncMissionEnd, a failure ends the mission at any speed and reports no remaining time.
 	/// </summary>
 	private void FncMissionFailed()
 	{

@@ -273,7 +273,7 @@ public class SelectLevelUi : MonoBehaviour
 			GetStartCurFinalStats();
 			RequiredMoney();
 			break;
-		// All buy buttons are hidden here, so RequiredMoney finds none and sets the price to 0.
+		// The five stat buy buttons are hidden here, so RequiredMoney prices the repair step.
 		case "Btn_UpgradeRepair":
 			Pnl_BuyUpgrades.SetActive(true);
 			Btn_BuyArmor.SetActive(false);
@@ -801,10 +801,22 @@ public class SelectLevelUi : MonoBehaviour
 
 	private void RequiredMoney()
 	{
-		// This starts at 0 so the stored price is 0 whenever none of the buy buttons is active.
 		int ReqMoney = 0;
 
 		Pnl_TopMenu.GetComponent<Animator>().SetBool("Open", false);
+		// Repair is priced first, so an active stat buy button below sets the price instead.
+		if(GameObject.Find("Btn_BuyRepair"))
+		{
+			if(CurrentRepairSpeed > StartRepairSpeed)
+			{
+				ReqMoney = (int)(( CurrentRepairSpeed - StartRepairSpeed) * 1000 * (CurrentCar + 1));
+			}
+			else
+			{
+				ReqMoney = (1000) * (CurrentCar + 1);
+			}
+		}
+
 		if(GameObject.Find("Btn_BuyArmor"))
 		{
 			if(CurrentArmor > StartArmor)
@@ -887,8 +899,7 @@ public class SelectLevelUi : MonoBehaviour
 		}
 
 
-		// Whichever block ran last sets the price that FncUpgradeCar compares against. When no buy
-		// button is active, for example after Btn_UpgradeRepair, the price stays 0.
+		// Whichever block ran last sets the price that FncUpgradeCar compares against.
 		Int_RequiredMoney = ReqMoney;
 	}
 

@@ -37,7 +37,10 @@ namespace Tests
 		[Fact]
 		public void Job03_MenuLinksAndQuitPanel()
 		{
-			Game game = new Game().Do("click Btn_MoreGames", "click Btn_RateUs");
+			Game game = new Game();
+			// The gameplay UI, were it in this scene, must not break its frames.
+			new GameObject("GameUi").AddComponent<GameUi>();
+			game.Do("click Btn_MoreGames", "click Btn_RateUs");
 			Assert.Contains("OpenURL: https://play.google.com/store/apps/developer?id=", game.Output.ToString());
 			Assert.Contains("OpenURL: https://play.google.com/store/apps/details?id=", game.Output.ToString());
 			Assert.False(Active("Pnl_Quit"));
@@ -113,6 +116,9 @@ namespace Tests
 			Assert.Equal("Buy Armor\nPrice: 5000", Text("Btn_BuyArmor/Text"));
 			game.Do("click Btn_NextCar", "click Btn_PrevCar");
 			Assert.Equal(0.25f, Get<Slider>("Sld_ArmorCurrent").value, 4);
+			game.Do("click Btn_Upgrade", "click Btn_UpgradeRepair", "click Btn_BuyRepair");
+			Assert.Equal(15f, PlayerPrefs.GetFloat("Car1_RepairSpeedValue"));
+			Assert.Equal(58000, Money);
 		}
 
 		[Fact]
