@@ -35,7 +35,7 @@ public class GameUi : MonoBehaviour {
 	private float ForwardMobileTemp;
 
     private float CarDamage = 0.0f;
-    private float DamageRecieved = 0.0f;
+    private float DamageReceived = 0.0f;
     private int MoneySpentOnRepair = 0;
     private int MissionTimeRemaining = 0;
 

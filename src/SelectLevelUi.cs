@@ -1447,7 +1447,7 @@ public class SelectLevelUi : MonoBehaviour
 		}
 	}
 
-	private void ResetCarPostion()
+	private void ResetCarPosition()
 	{
         // This moves the selected car to the pose of car index 0.
         PoliceCars[CurrentCar].transform.position = PlayerCar.transform.position;
@@ -1599,7 +1599,7 @@ public class SelectLevelUi : MonoBehaviour
 		// Check if car is locked or not !
 		CarLockedState();
 		// Re - Position the car
-		ResetCarPostion();
+		ResetCarPosition();
 	}
 	#endregion
 }

@@ -22,7 +22,7 @@ public class Siren : MonoBehaviour
     bool SirenStateToggle;
 
     //Obtener el tiempo desde que comienza hasta que termina la sirena
-    private float SirentElapsedTime;
+    private float SirenElapsedTime;
 
     //Script para colocar la imagen de la sirena en pantalla.
     GameUi GameUiScript;
@@ -89,15 +89,15 @@ public class Siren : MonoBehaviour
     void ChangeSiren()
     {
         // Aqui se esta llevando el tiempo de la sirena.
-        SirentElapsedTime += Time.deltaTime;
+        SirenElapsedTime += Time.deltaTime;
 
         // Si el tiempo es superior a la variable SirenTime, solo es porque, se tiene
         // que colocar a 0 la variable de SirenElapsedTime
-        if(SirentElapsedTime > SirenTime)
+        if(SirenElapsedTime > SirenTime)
         {
             // The time past SirenTime is dropped, so each colour lasts SirenTime plus up to one
             // frame. With 1 s, blue and red alternate about every second.
-            SirentElapsedTime = 0;
+            SirenElapsedTime = 0;
 
             // Al cambiar el valor de SirenStateToggle, el modulo SirenLightBlue y SirenLightRed
             // se van a encender o apagar segun lo establecido en el update.
