@@ -444,15 +444,15 @@ public class GameUi : MonoBehaviour {
             if(SceneManager.Int_MissionType == 1)
             {
                 GcObjectSpawnerScript.FncSpawnEndMission1();
-                Txt_MissionPrizeValue.text = 2000.ToString();
+                Txt_MissionPrizeValue.text = Values.Mission1_Prize.ToString();
             }
             if (SceneManager.Int_MissionType == 2)
             {
-                Txt_MissionPrizeValue.text = 4000.ToString();
+                Txt_MissionPrizeValue.text = Values.Mission2_Prize.ToString();
             }
             if (SceneManager.Int_MissionType == 3)
             {
-                Txt_MissionPrizeValue.text = 6000.ToString();
+                Txt_MissionPrizeValue.text = Values.Mission3_Prize.ToString();
             }
 
             // Each remaining second is worth 200; for example, 2000 prize plus 15 seconds gives

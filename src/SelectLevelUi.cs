@@ -105,7 +105,7 @@ public class SelectLevelUi : MonoBehaviour
 		{
 			CarSelectionScript.FirstGameRun();
 			PlayerPrefs.SetInt("FirstGameRun", 1);
-			PlayerPrefs.SetInt("CurrentMoney", 60000);// Initial Cash
+			PlayerPrefs.SetInt("CurrentMoney", Values.GameStartMoney);// Initial Cash
 		}
 
 		// The money text is filled after any first-run grant, so the grant is shown right away.
@@ -1000,7 +1000,7 @@ public class SelectLevelUi : MonoBehaviour
 			{
 				Img_Lock.gameObject.SetActive(true);
 				Btn_BuyCar.SetActive(true);
-				Txt_CarPrice.text = 50000.ToString();
+				Txt_CarPrice.text = Values.car1_Price.ToString();
 				Pnl_TopSubMenu.SetActive(false);
 				Pnl_SubMenuUpgrade.SetActive(false);
 				Btn_StartGame.GetComponent<Button>().interactable = false;
@@ -1019,7 +1019,7 @@ public class SelectLevelUi : MonoBehaviour
 			{
 				Img_Lock.gameObject.SetActive(true);
 				Btn_BuyCar.SetActive(true);
-				Txt_CarPrice.text = 100000.ToString();
+				Txt_CarPrice.text = Values.car2_Price.ToString();
 				Pnl_TopSubMenu.SetActive(false);
 				Pnl_SubMenuUpgrade.SetActive(false);
 				Btn_StartGame.GetComponent<Button>().interactable = false;
@@ -1038,7 +1038,7 @@ public class SelectLevelUi : MonoBehaviour
 			{
 				Img_Lock.gameObject.SetActive(true);
 				Btn_BuyCar.SetActive(true);
-				Txt_CarPrice.text = 150000.ToString();
+				Txt_CarPrice.text = Values.car3_Price.ToString();
 				Pnl_TopSubMenu.SetActive(false);
 				Pnl_SubMenuUpgrade.SetActive(false);
 				Btn_StartGame.GetComponent<Button>().interactable = false;
@@ -1057,7 +1057,7 @@ public class SelectLevelUi : MonoBehaviour
 			{
 				Img_Lock.gameObject.SetActive(true);
 				Btn_BuyCar.SetActive(true);
-				Txt_CarPrice.text = 205000.ToString();
+				Txt_CarPrice.text = Values.car4_Price.ToString();
 				Pnl_TopSubMenu.SetActive(false);
 				Pnl_SubMenuUpgrade.SetActive(false);
 				Btn_StartGame.GetComponent<Button>().interactable = false;
@@ -1076,7 +1076,7 @@ public class SelectLevelUi : MonoBehaviour
 			{
 				Img_Lock.gameObject.SetActive(true);
 				Btn_BuyCar.SetActive(true);
-				Txt_CarPrice.text = 220000.ToString();
+				Txt_CarPrice.text = Values.car5_Price.ToString();
 				Pnl_TopSubMenu.SetActive(false);
 				Pnl_SubMenuUpgrade.SetActive(false);
 				Btn_StartGame.GetComponent<Button>().interactable = false;
@@ -1095,7 +1095,7 @@ public class SelectLevelUi : MonoBehaviour
 			{
 				Img_Lock.gameObject.SetActive(true);
 				Btn_BuyCar.SetActive(true);
-				Txt_CarPrice.text = 270000.ToString();
+				Txt_CarPrice.text = Values.car6_Price.ToString();
 				Pnl_TopSubMenu.SetActive(false);
 				Pnl_SubMenuUpgrade.SetActive(false);
 				Btn_StartGame.GetComponent<Button>().interactable = false;
@@ -1114,7 +1114,7 @@ public class SelectLevelUi : MonoBehaviour
 			{
 				Img_Lock.gameObject.SetActive(true);
 				Btn_BuyCar.SetActive(true);
-				Txt_CarPrice.text = 300000.ToString();
+				Txt_CarPrice.text = Values.car7_Price.ToString();
 				Pnl_TopSubMenu.SetActive(false);
 				Pnl_SubMenuUpgrade.SetActive(false);
 				Btn_StartGame.GetComponent<Button>().interactable = false;
@@ -1133,7 +1133,7 @@ public class SelectLevelUi : MonoBehaviour
 			{
 				Img_Lock.gameObject.SetActive(true);
 				Btn_BuyCar.SetActive(true);
-				Txt_CarPrice.text = 320000.ToString();
+				Txt_CarPrice.text = Values.car8_Price.ToString();
 				Pnl_TopSubMenu.SetActive(false);
 				Pnl_SubMenuUpgrade.SetActive(false);
 				Btn_StartGame.GetComponent<Button>().interactable = false;
@@ -1152,7 +1152,7 @@ public class SelectLevelUi : MonoBehaviour
 			{
 				Img_Lock.gameObject.SetActive(true);
 				Btn_BuyCar.SetActive(true);
-				Txt_CarPrice.text = 350000.ToString();
+				Txt_CarPrice.text = Values.car9_Price.ToString();
 				Pnl_TopSubMenu.SetActive(false);
 				Pnl_SubMenuUpgrade.SetActive(false);
 				Btn_StartGame.GetComponent<Button>().interactable = false;
@@ -1171,7 +1171,7 @@ public class SelectLevelUi : MonoBehaviour
 			{
 				Img_Lock.gameObject.SetActive(true);
 				Btn_BuyCar.SetActive(true);
-				Txt_CarPrice.text = 500000.ToString();
+				Txt_CarPrice.text = Values.car10_Price.ToString();
 				Pnl_TopSubMenu.SetActive(false);
 				Pnl_SubMenuUpgrade.SetActive(false);
 				Btn_StartGame.GetComponent<Button>().interactable = false;
@@ -1189,11 +1189,11 @@ public class SelectLevelUi : MonoBehaviour
 		switch(CurrentCar)
 		{
 		case 0:
-			if(Int_CurrentMoney >= 50000)
+			if(Int_CurrentMoney >= Values.car1_Price)
 			{
 				PlayerPrefs.SetInt("Car1_Locked", 1);
 
-				Int_CurrentMoney -= 50000;
+				Int_CurrentMoney -= Values.car1_Price;
 
 				PlayerPrefs.SetInt("CurrentMoney", Int_CurrentMoney);
 				// This label is written without the "$ " prefix that the other money updates use.
@@ -1211,18 +1211,18 @@ public class SelectLevelUi : MonoBehaviour
 			{
 				// The price is kept so OnV4VCResult can close the top menu once a reward covers
 				// it.
-				Int_CarPrice = 50000;
+				Int_CarPrice = Values.car1_Price;
 				Img_NotEnoughMoney.gameObject.SetActive(true);
 				// This opens the top menu animation, which offers ways to get more money.
 				Pnl_TopMenu.GetComponent<Animator>().SetBool("Open", true);
 			}
 			break;
 		case 1:
-			if(Int_CurrentMoney >= 100000)
+			if(Int_CurrentMoney >= Values.car2_Price)
 			{
 				PlayerPrefs.SetInt("Car2_Locked", 1);
 
-				Int_CurrentMoney -= 100000;
+				Int_CurrentMoney -= Values.car2_Price;
 
 				PlayerPrefs.SetInt("CurrentMoney", Int_CurrentMoney);
 				Txt_MoneyInBank.text = Int_CurrentMoney.ToString();
@@ -1237,17 +1237,17 @@ public class SelectLevelUi : MonoBehaviour
 			}
 			else
 			{
-				Int_CarPrice = 100000;
+				Int_CarPrice = Values.car2_Price;
 				Img_NotEnoughMoney.gameObject.SetActive(true);
 				Pnl_TopMenu.GetComponent<Animator>().SetBool("Open", true);
 			}
 			break;
 		case 2:
-			if(Int_CurrentMoney >= 150000)
+			if(Int_CurrentMoney >= Values.car3_Price)
 			{
 				PlayerPrefs.SetInt("Car3_Locked", 1);
 
-				Int_CurrentMoney -= 150000;
+				Int_CurrentMoney -= Values.car3_Price;
 
 				PlayerPrefs.SetInt("CurrentMoney", Int_CurrentMoney);
 				Txt_MoneyInBank.text = Int_CurrentMoney.ToString();
@@ -1262,17 +1262,17 @@ public class SelectLevelUi : MonoBehaviour
 			}
 			else
 			{
-				Int_CarPrice = 150000;
+				Int_CarPrice = Values.car3_Price;
 				Img_NotEnoughMoney.gameObject.SetActive(true);
 				Pnl_TopMenu.GetComponent<Animator>().SetBool("Open", true);
 			}
 			break;
 		case 3:
-			if(Int_CurrentMoney >= 205000)
+			if(Int_CurrentMoney >= Values.car4_Price)
 			{
 				PlayerPrefs.SetInt("Car4_Locked", 1);
 
-				Int_CurrentMoney -= 205000;
+				Int_CurrentMoney -= Values.car4_Price;
 
 				PlayerPrefs.SetInt("CurrentMoney", Int_CurrentMoney);
 				Txt_MoneyInBank.text = Int_CurrentMoney.ToString();
@@ -1287,17 +1287,17 @@ public class SelectLevelUi : MonoBehaviour
 			}
 			else
 			{
-				Int_CarPrice = 205000;
+				Int_CarPrice = Values.car4_Price;
 				Img_NotEnoughMoney.gameObject.SetActive(true);
 				Pnl_TopMenu.GetComponent<Animator>().SetBool("Open", true);
 			}
 			break;
 		case 4:
-			if(Int_CurrentMoney >= 220000)
+			if(Int_CurrentMoney >= Values.car5_Price)
 			{
 				PlayerPrefs.SetInt("Car5_Locked", 1);
 
-				Int_CurrentMoney -= 220000;
+				Int_CurrentMoney -= Values.car5_Price;
 
 				PlayerPrefs.SetInt("CurrentMoney", Int_CurrentMoney);
 				Txt_MoneyInBank.text = Int_CurrentMoney.ToString();
@@ -1312,17 +1312,17 @@ public class SelectLevelUi : MonoBehaviour
 			}
 			else
 			{
-				Int_CarPrice = 220000;
+				Int_CarPrice = Values.car5_Price;
 				Img_NotEnoughMoney.gameObject.SetActive(true);
 				Pnl_TopMenu.GetComponent<Animator>().SetBool("Open", true);
 			}
 			break;
 		case 5:
-			if(Int_CurrentMoney >= 270000)
+			if(Int_CurrentMoney >= Values.car6_Price)
 			{
 				PlayerPrefs.SetInt("Car6_Locked", 1);
 
-				Int_CurrentMoney -= 270000;
+				Int_CurrentMoney -= Values.car6_Price;
 
 				PlayerPrefs.SetInt("CurrentMoney", Int_CurrentMoney);
 				Txt_MoneyInBank.text = Int_CurrentMoney.ToString();
@@ -1337,17 +1337,17 @@ public class SelectLevelUi : MonoBehaviour
 			}
 			else
 			{
-				Int_CarPrice = 270000;
+				Int_CarPrice = Values.car6_Price;
 				Img_NotEnoughMoney.gameObject.SetActive(true);
 				Pnl_TopMenu.GetComponent<Animator>().SetBool("Open", true);
 			}
 			break;
 		case 6:
-			if(Int_CurrentMoney >= 300000)
+			if(Int_CurrentMoney >= Values.car7_Price)
 			{
 				PlayerPrefs.SetInt("Car7_Locked", 1);
 
-				Int_CurrentMoney -= 300000;
+				Int_CurrentMoney -= Values.car7_Price;
 
 				PlayerPrefs.SetInt("CurrentMoney", Int_CurrentMoney);
 				Txt_MoneyInBank.text = Int_CurrentMoney.ToString();
@@ -1362,17 +1362,17 @@ public class SelectLevelUi : MonoBehaviour
 			}
 			else
 			{
-				Int_CarPrice = 300000;
+				Int_CarPrice = Values.car7_Price;
 				Img_NotEnoughMoney.gameObject.SetActive(true);
 				Pnl_TopMenu.GetComponent<Animator>().SetBool("Open", true);
 			}
 			break;
 		case 7:
-			if(Int_CurrentMoney >= 320000)
+			if(Int_CurrentMoney >= Values.car8_Price)
 			{
 				PlayerPrefs.SetInt("Car8_Locked", 1);
 
-				Int_CurrentMoney -= 320000;
+				Int_CurrentMoney -= Values.car8_Price;
 
 				PlayerPrefs.SetInt("CurrentMoney", Int_CurrentMoney);
 				Txt_MoneyInBank.text = Int_CurrentMoney.ToString();
@@ -1387,17 +1387,17 @@ public class SelectLevelUi : MonoBehaviour
 			}
 			else
 			{
-				Int_CarPrice = 320000;
+				Int_CarPrice = Values.car8_Price;
 				Img_NotEnoughMoney.gameObject.SetActive(true);
 				Pnl_TopMenu.GetComponent<Animator>().SetBool("Open", true);
 			}
 			break;
 		case 8:
-			if(Int_CurrentMoney >= 350000)
+			if(Int_CurrentMoney >= Values.car9_Price)
 			{
 				PlayerPrefs.SetInt("Car9_Locked", 1);
 
-				Int_CurrentMoney -= 350000;
+				Int_CurrentMoney -= Values.car9_Price;
 
 				PlayerPrefs.SetInt("CurrentMoney", Int_CurrentMoney);
 				Txt_MoneyInBank.text = Int_CurrentMoney.ToString();
@@ -1412,18 +1412,18 @@ public class SelectLevelUi : MonoBehaviour
 			}
 			else
 			{
-				Int_CarPrice = 350000;
+				Int_CarPrice = Values.car9_Price;
 				Img_NotEnoughMoney.gameObject.SetActive(true);
 				Pnl_TopMenu.GetComponent<Animator>().SetBool("Open", true);
-				Debug.Log("Required Money: "+Int_RequiredMoney+" | Car Price: " + 350000);
+				Debug.Log("Required Money: "+Int_RequiredMoney+" | Car Price: " + Values.car9_Price);
 			}
 			break;
 		case 9:
-			if(Int_CurrentMoney >= 500000)
+			if(Int_CurrentMoney >= Values.car10_Price)
 			{
 				PlayerPrefs.SetInt("Car10_Locked", 1);
 
-				Int_CurrentMoney -= 500000;
+				Int_CurrentMoney -= Values.car10_Price;
 
 				PlayerPrefs.SetInt("CurrentMoney", Int_CurrentMoney);
 				Txt_MoneyInBank.text = Int_CurrentMoney.ToString();
@@ -1438,10 +1438,10 @@ public class SelectLevelUi : MonoBehaviour
 			}
 			else
 			{
-				Int_CarPrice = 500000;
+				Int_CarPrice = Values.car10_Price;
 				Img_NotEnoughMoney.gameObject.SetActive(true);
 				Pnl_TopMenu.GetComponent<Animator>().SetBool("Open", true);
-				Debug.Log("Required Money: "+Int_RequiredMoney+" | Car Price: " + 500000);
+				Debug.Log("Required Money: "+Int_RequiredMoney+" | Car Price: " + Values.car10_Price);
 			}
 			break;
 		}
