@@ -20,80 +20,80 @@ public class CarSelection : MonoBehaviour
 	{
 		// These defaults must match the Start values for the same car in GetCarSpecs. If they
 		// drift apart, a fresh car begins above or below its own upgrade floor.
-		PlayerPrefs.SetFloat ("Car1_ArmorValue", 20f);
-		PlayerPrefs.SetFloat ("Car1_SpeedValue", 40f);
-		PlayerPrefs.SetFloat ("Car1_AccelerationValue", 10f);
-		PlayerPrefs.SetFloat ("Car1_HandlingValue", 10f);
+		PlayerPrefs.SetFloat ("Car1_ArmorValue", Values.car1_Start_Armor);
+		PlayerPrefs.SetFloat ("Car1_SpeedValue", Values.car1_Start_Speed);
+		PlayerPrefs.SetFloat ("Car1_AccelerationValue", Values.car1_Start_Acceleration);
+		PlayerPrefs.SetFloat ("Car1_HandlingValue", Values.car1_Start_Handling);
 		// Car 1 starts with a nitro value of 0. That is a real stored value, and it is also what
 		// GetFloat returns for a key that does not exist.
-		PlayerPrefs.SetFloat ("Car1_NitroValue", 0f);
-		PlayerPrefs.SetFloat ("Car1_RepairSpeedValue", 10f);
+		PlayerPrefs.SetFloat ("Car1_NitroValue", Values.car1_Start_Nitro);
+		PlayerPrefs.SetFloat ("Car1_RepairSpeedValue", Values.car1_Start_RepairSpeed);
 
-		PlayerPrefs.SetFloat ("Car2_ArmorValue", 27);
-		PlayerPrefs.SetFloat ("Car2_SpeedValue", 56);
-		PlayerPrefs.SetFloat ("Car2_AccelerationValue", 19);
-		PlayerPrefs.SetFloat ("Car2_HandlingValue", 12);
-		PlayerPrefs.SetFloat ("Car2_NitroValue", 3);
-		PlayerPrefs.SetFloat ("Car2_RepairSpeedValue", 15);
+		PlayerPrefs.SetFloat ("Car2_ArmorValue", Values.car2_Start_Armor);
+		PlayerPrefs.SetFloat ("Car2_SpeedValue", Values.car2_Start_Speed);
+		PlayerPrefs.SetFloat ("Car2_AccelerationValue", Values.car2_Start_Acceleration);
+		PlayerPrefs.SetFloat ("Car2_HandlingValue", Values.car2_Start_Handling);
+		PlayerPrefs.SetFloat ("Car2_NitroValue", Values.car2_Start_Nitro);
+		PlayerPrefs.SetFloat ("Car2_RepairSpeedValue", Values.car2_Start_RepairSpeed);
 
-		PlayerPrefs.SetFloat ("Car3_ArmorValue", 34);
-		PlayerPrefs.SetFloat ("Car3_SpeedValue", 72);
-		PlayerPrefs.SetFloat ("Car3_AccelerationValue", 28);
-		PlayerPrefs.SetFloat ("Car3_HandlingValue", 15);
-		PlayerPrefs.SetFloat ("Car3_NitroValue", 5);
-		PlayerPrefs.SetFloat ("Car3_RepairSpeedValue", 20);
+		PlayerPrefs.SetFloat ("Car3_ArmorValue", Values.car3_Start_Armor);
+		PlayerPrefs.SetFloat ("Car3_SpeedValue", Values.car3_Start_Speed);
+		PlayerPrefs.SetFloat ("Car3_AccelerationValue", Values.car3_Start_Acceleration);
+		PlayerPrefs.SetFloat ("Car3_HandlingValue", Values.car3_Start_Handling);
+		PlayerPrefs.SetFloat ("Car3_NitroValue", Values.car3_Start_Nitro);
+		PlayerPrefs.SetFloat ("Car3_RepairSpeedValue", Values.car3_Start_RepairSpeed);
 
-		PlayerPrefs.SetFloat ("Car4_ArmorValue", 41);
-		PlayerPrefs.SetFloat ("Car4_SpeedValue", 88);
-		PlayerPrefs.SetFloat ("Car4_AccelerationValue", 37);
-		PlayerPrefs.SetFloat ("Car4_HandlingValue", 18);
-		PlayerPrefs.SetFloat ("Car4_NitroValue", 8);
+		PlayerPrefs.SetFloat ("Car4_ArmorValue", Values.car4_Start_Armor);
+		PlayerPrefs.SetFloat ("Car4_SpeedValue", Values.car4_Start_Speed);
+		PlayerPrefs.SetFloat ("Car4_AccelerationValue", Values.car4_Start_Acceleration);
+		PlayerPrefs.SetFloat ("Car4_HandlingValue", Values.car4_Start_Handling);
+		PlayerPrefs.SetFloat ("Car4_NitroValue", Values.car4_Start_Nitro);
 		// Car 4 has the same repair speed default (20) as car 3, so the column does not rise
 		// strictly from car to car.
-		PlayerPrefs.SetFloat ("Car4_RepairSpeedValue", 20);
+		PlayerPrefs.SetFloat ("Car4_RepairSpeedValue", Values.car4_Start_RepairSpeed);
 
-		PlayerPrefs.SetFloat ("Car5_ArmorValue", 48);
-		PlayerPrefs.SetFloat ("Car5_SpeedValue", 104);
-		PlayerPrefs.SetFloat ("Car5_AccelerationValue", 46);
-		PlayerPrefs.SetFloat ("Car5_HandlingValue", 20);
-		PlayerPrefs.SetFloat ("Car5_NitroValue", 12);
-		PlayerPrefs.SetFloat ("Car5_RepairSpeedValue", 50);
+		PlayerPrefs.SetFloat ("Car5_ArmorValue", Values.car5_Start_Armor);
+		PlayerPrefs.SetFloat ("Car5_SpeedValue", Values.car5_Start_Speed);
+		PlayerPrefs.SetFloat ("Car5_AccelerationValue", Values.car5_Start_Acceleration);
+		PlayerPrefs.SetFloat ("Car5_HandlingValue", Values.car5_Start_Handling);
+		PlayerPrefs.SetFloat ("Car5_NitroValue", Values.car5_Start_Nitro);
+		PlayerPrefs.SetFloat ("Car5_RepairSpeedValue", Values.car5_Start_RepairSpeed);
 
-		PlayerPrefs.SetFloat ("Car6_ArmorValue", 55);
-		PlayerPrefs.SetFloat ("Car6_SpeedValue", 120);
-		PlayerPrefs.SetFloat ("Car6_AccelerationValue", 55);
-		PlayerPrefs.SetFloat ("Car6_HandlingValue", 22);
-		PlayerPrefs.SetFloat ("Car6_NitroValue", 14);
-		PlayerPrefs.SetFloat ("Car6_RepairSpeedValue", 56);
+		PlayerPrefs.SetFloat ("Car6_ArmorValue", Values.car6_Start_Armor);
+		PlayerPrefs.SetFloat ("Car6_SpeedValue", Values.car6_Start_Speed);
+		PlayerPrefs.SetFloat ("Car6_AccelerationValue", Values.car6_Start_Acceleration);
+		PlayerPrefs.SetFloat ("Car6_HandlingValue", Values.car6_Start_Handling);
+		PlayerPrefs.SetFloat ("Car6_NitroValue", Values.car6_Start_Nitro);
+		PlayerPrefs.SetFloat ("Car6_RepairSpeedValue", Values.car6_Start_RepairSpeed);
 
-		PlayerPrefs.SetFloat ("Car7_ArmorValue", 62);
-		PlayerPrefs.SetFloat ("Car7_SpeedValue", 136);
-		PlayerPrefs.SetFloat ("Car7_AccelerationValue", 64);
-		PlayerPrefs.SetFloat ("Car7_HandlingValue", 25);
+		PlayerPrefs.SetFloat ("Car7_ArmorValue", Values.car7_Start_Armor);
+		PlayerPrefs.SetFloat ("Car7_SpeedValue", Values.car7_Start_Speed);
+		PlayerPrefs.SetFloat ("Car7_AccelerationValue", Values.car7_Start_Acceleration);
+		PlayerPrefs.SetFloat ("Car7_HandlingValue", Values.car7_Start_Handling);
 		// Car 7 has the same nitro default (14) as car 6.
-		PlayerPrefs.SetFloat ("Car7_NitroValue", 14);
-		PlayerPrefs.SetFloat ("Car7_RepairSpeedValue", 65);
+		PlayerPrefs.SetFloat ("Car7_NitroValue", Values.car7_Start_Nitro);
+		PlayerPrefs.SetFloat ("Car7_RepairSpeedValue", Values.car7_Start_RepairSpeed);
 
-		PlayerPrefs.SetFloat ("Car8_ArmorValue", 69);
-		PlayerPrefs.SetFloat ("Car8_SpeedValue", 152);
-		PlayerPrefs.SetFloat ("Car8_AccelerationValue", 72);
-		PlayerPrefs.SetFloat ("Car8_HandlingValue", 30);
-		PlayerPrefs.SetFloat ("Car8_NitroValue", 16);
-		PlayerPrefs.SetFloat ("Car8_RepairSpeedValue", 70);
+		PlayerPrefs.SetFloat ("Car8_ArmorValue", Values.car8_Start_Armor);
+		PlayerPrefs.SetFloat ("Car8_SpeedValue", Values.car8_Start_Speed);
+		PlayerPrefs.SetFloat ("Car8_AccelerationValue", Values.car8_Start_Acceleration);
+		PlayerPrefs.SetFloat ("Car8_HandlingValue", Values.car8_Start_Handling);
+		PlayerPrefs.SetFloat ("Car8_NitroValue", Values.car8_Start_Nitro);
+		PlayerPrefs.SetFloat ("Car8_RepairSpeedValue", Values.car8_Start_RepairSpeed);
 
-		PlayerPrefs.SetFloat ("Car9_ArmorValue", 76);
-		PlayerPrefs.SetFloat ("Car9_SpeedValue", 168);
-		PlayerPrefs.SetFloat ("Car9_AccelerationValue", 81);
-		PlayerPrefs.SetFloat ("Car9_HandlingValue", 32);
-		PlayerPrefs.SetFloat ("Car9_NitroValue", 17);
-		PlayerPrefs.SetFloat ("Car9_RepairSpeedValue", 78);
+		PlayerPrefs.SetFloat ("Car9_ArmorValue", Values.car9_Start_Armor);
+		PlayerPrefs.SetFloat ("Car9_SpeedValue", Values.car9_Start_Speed);
+		PlayerPrefs.SetFloat ("Car9_AccelerationValue", Values.car9_Start_Acceleration);
+		PlayerPrefs.SetFloat ("Car9_HandlingValue", Values.car9_Start_Handling);
+		PlayerPrefs.SetFloat ("Car9_NitroValue", Values.car9_Start_Nitro);
+		PlayerPrefs.SetFloat ("Car9_RepairSpeedValue", Values.car9_Start_RepairSpeed);
 
-		PlayerPrefs.SetFloat ("Car10_ArmorValue", 83);
-		PlayerPrefs.SetFloat ("Car10_SpeedValue", 184);
-		PlayerPrefs.SetFloat ("Car10_AccelerationValue", 90);
-		PlayerPrefs.SetFloat ("Car10_HandlingValue", 37);
-		PlayerPrefs.SetFloat ("Car10_NitroValue", 20);
-		PlayerPrefs.SetFloat ("Car10_RepairSpeedValue", 85);
+		PlayerPrefs.SetFloat ("Car10_ArmorValue", Values.car10_Start_Armor);
+		PlayerPrefs.SetFloat ("Car10_SpeedValue", Values.car10_Start_Speed);
+		PlayerPrefs.SetFloat ("Car10_AccelerationValue", Values.car10_Start_Acceleration);
+		PlayerPrefs.SetFloat ("Car10_HandlingValue", Values.car10_Start_Handling);
+		PlayerPrefs.SetFloat ("Car10_NitroValue", Values.car10_Start_Nitro);
+		PlayerPrefs.SetFloat ("Car10_RepairSpeedValue", Values.car10_Start_RepairSpeed);
 	}
 
 	//This method get the car specs of the currently selected car 
@@ -117,23 +117,23 @@ public class CarSelection : MonoBehaviour
 
 			// The Start values repeat the FirstGameRun defaults for car 1. They are fixed
 			// constants, so they do not change when the car is upgraded.
-			PlayerPrefs.SetFloat ("StartArmor", 20);
-			PlayerPrefs.SetFloat ("StartSpeed", 40);
-			PlayerPrefs.SetFloat ("StartAcceleration", 10);
-			PlayerPrefs.SetFloat ("StartHandling", 10);
-			PlayerPrefs.SetFloat ("StartNitro", 0);
-			PlayerPrefs.SetFloat ("StartRepairSpeed", 10);
+			PlayerPrefs.SetFloat ("StartArmor", Values.car1_Start_Armor);
+			PlayerPrefs.SetFloat ("StartSpeed", Values.car1_Start_Speed);
+			PlayerPrefs.SetFloat ("StartAcceleration", Values.car1_Start_Acceleration);
+			PlayerPrefs.SetFloat ("StartHandling", Values.car1_Start_Handling);
+			PlayerPrefs.SetFloat ("StartNitro", Values.car1_Start_Nitro);
+			PlayerPrefs.SetFloat ("StartRepairSpeed", Values.car1_Start_RepairSpeed);
 
 			// Each Final value is the cap for its stat. For car 1 the upgrade room is armor
 			// 30-20=10, speed 60-40=20, acceleration 20-10=10, handling 15-10=5, nitro 5-0=5 and
 			// repair 20-10=10. The later cars use different gaps; for example, car 3's nitro goes
 			// from 5 to 14 and car 10's armor goes from 83 to 100.
-			PlayerPrefs.SetFloat ("FinalArmor", 30);
-			PlayerPrefs.SetFloat ("FinalSpeed", 60);
-			PlayerPrefs.SetFloat ("FinalAcceleration", 20);
-			PlayerPrefs.SetFloat ("FinalHandling", 15);
-			PlayerPrefs.SetFloat ("FinalNitro", 5);
-			PlayerPrefs.SetFloat ("FinalRepairSpeed", 20);
+			PlayerPrefs.SetFloat ("FinalArmor", Values.car1_Final_Armor);
+			PlayerPrefs.SetFloat ("FinalSpeed", Values.car1_Final_Speed);
+			PlayerPrefs.SetFloat ("FinalAcceleration", Values.car1_Final_Acceleration);
+			PlayerPrefs.SetFloat ("FinalHandling", Values.car1_Final_Handling);
+			PlayerPrefs.SetFloat ("FinalNitro", Values.car1_Final_Nitro);
+			PlayerPrefs.SetFloat ("FinalRepairSpeed", Values.car1_Final_RepairSpeed);
 			break;
 
 		   case 1:
@@ -145,19 +145,19 @@ public class CarSelection : MonoBehaviour
 			PlayerPrefs.SetFloat ("Car_RepairValue", PlayerPrefs.GetFloat ("Car2_RepairSpeedValue"));
 
 			// The Start values repeat the FirstGameRun defaults for car 2, from 27 to 15.
-			PlayerPrefs.SetFloat ("StartArmor", 27);
-			PlayerPrefs.SetFloat ("StartSpeed", 56);
-			PlayerPrefs.SetFloat ("StartAcceleration", 19);
-			PlayerPrefs.SetFloat ("StartHandling", 12);
-			PlayerPrefs.SetFloat ("StartNitro", 3);
-			PlayerPrefs.SetFloat ("StartRepairSpeed", 15);
+			PlayerPrefs.SetFloat ("StartArmor", Values.car2_Start_Armor);
+			PlayerPrefs.SetFloat ("StartSpeed", Values.car2_Start_Speed);
+			PlayerPrefs.SetFloat ("StartAcceleration", Values.car2_Start_Acceleration);
+			PlayerPrefs.SetFloat ("StartHandling", Values.car2_Start_Handling);
+			PlayerPrefs.SetFloat ("StartNitro", Values.car2_Start_Nitro);
+			PlayerPrefs.SetFloat ("StartRepairSpeed", Values.car2_Start_RepairSpeed);
 
-			PlayerPrefs.SetFloat ("FinalArmor", 37);
-			PlayerPrefs.SetFloat ("FinalSpeed", 76);
-			PlayerPrefs.SetFloat ("FinalAcceleration", 29);
-			PlayerPrefs.SetFloat ("FinalHandling", 18);
-			PlayerPrefs.SetFloat ("FinalNitro", 8);
-			PlayerPrefs.SetFloat ("FinalRepairSpeed", 30);
+			PlayerPrefs.SetFloat ("FinalArmor", Values.car2_Final_Armor);
+			PlayerPrefs.SetFloat ("FinalSpeed", Values.car2_Final_Speed);
+			PlayerPrefs.SetFloat ("FinalAcceleration", Values.car2_Final_Acceleration);
+			PlayerPrefs.SetFloat ("FinalHandling", Values.car2_Final_Handling);
+			PlayerPrefs.SetFloat ("FinalNitro", Values.car2_Final_Nitro);
+			PlayerPrefs.SetFloat ("FinalRepairSpeed", Values.car2_Final_RepairSpeed);
 			break;
 		    
 		    case 2:
@@ -169,21 +169,21 @@ public class CarSelection : MonoBehaviour
 			PlayerPrefs.SetFloat("Car_RepairValue", PlayerPrefs.GetFloat("Car3_RepairSpeedValue"));
 
 			// The Start values repeat the FirstGameRun defaults for car 3.
-			PlayerPrefs.SetFloat("StartArmor", 34);
-			PlayerPrefs.SetFloat("StartSpeed", 72);
-			PlayerPrefs.SetFloat("StartAcceleration", 28);
-			PlayerPrefs.SetFloat("StartHandling", 15);
-			PlayerPrefs.SetFloat("StartNitro", 5);
-			PlayerPrefs.SetFloat("StartRepairSpeed", 20);
+			PlayerPrefs.SetFloat("StartArmor", Values.car3_Start_Armor);
+			PlayerPrefs.SetFloat("StartSpeed", Values.car3_Start_Speed);
+			PlayerPrefs.SetFloat("StartAcceleration", Values.car3_Start_Acceleration);
+			PlayerPrefs.SetFloat("StartHandling", Values.car3_Start_Handling);
+			PlayerPrefs.SetFloat("StartNitro", Values.car3_Start_Nitro);
+			PlayerPrefs.SetFloat("StartRepairSpeed", Values.car3_Start_RepairSpeed);
 
 			// Car 3's caps go above car 4's starting handling (25 against 18) and starting nitro
 			// (14 against 8), so the cars' ranges overlap.
-			PlayerPrefs.SetFloat("FinalArmor", 44);
-			PlayerPrefs.SetFloat("FinalSpeed", 92);
-			PlayerPrefs.SetFloat("FinalAcceleration", 38);
-			PlayerPrefs.SetFloat("FinalHandling", 25);
-			PlayerPrefs.SetFloat("FinalNitro", 14);
-			PlayerPrefs.SetFloat("FinalRepairSpeed", 35);
+			PlayerPrefs.SetFloat("FinalArmor", Values.car3_Final_Armor);
+			PlayerPrefs.SetFloat("FinalSpeed", Values.car3_Final_Speed);
+			PlayerPrefs.SetFloat("FinalAcceleration", Values.car3_Final_Acceleration);
+			PlayerPrefs.SetFloat("FinalHandling", Values.car3_Final_Handling);
+			PlayerPrefs.SetFloat("FinalNitro", Values.car3_Final_Nitro);
+			PlayerPrefs.SetFloat("FinalRepairSpeed", Values.car3_Final_RepairSpeed);
 			break;
 
 		   case 3:
@@ -195,19 +195,19 @@ public class CarSelection : MonoBehaviour
 			PlayerPrefs.SetFloat("Car_RepairValue", PlayerPrefs.GetFloat("Car4_RepairSpeedValue"));
 
 			// The Start values repeat the FirstGameRun defaults for car 4.
-			PlayerPrefs.SetFloat("StartArmor", 41);
-			PlayerPrefs.SetFloat("StartSpeed", 88);
-			PlayerPrefs.SetFloat("StartAcceleration", 37);
-			PlayerPrefs.SetFloat("StartHandling", 18);
-			PlayerPrefs.SetFloat("StartNitro", 8);
-			PlayerPrefs.SetFloat("StartRepairSpeed", 20);
+			PlayerPrefs.SetFloat("StartArmor", Values.car4_Start_Armor);
+			PlayerPrefs.SetFloat("StartSpeed", Values.car4_Start_Speed);
+			PlayerPrefs.SetFloat("StartAcceleration", Values.car4_Start_Acceleration);
+			PlayerPrefs.SetFloat("StartHandling", Values.car4_Start_Handling);
+			PlayerPrefs.SetFloat("StartNitro", Values.car4_Start_Nitro);
+			PlayerPrefs.SetFloat("StartRepairSpeed", Values.car4_Start_RepairSpeed);
 
-			PlayerPrefs.SetFloat("FinalArmor", 51);
-			PlayerPrefs.SetFloat("FinalSpeed", 108);
-			PlayerPrefs.SetFloat("FinalAcceleration", 47);
-			PlayerPrefs.SetFloat("FinalHandling", 28);
-			PlayerPrefs.SetFloat("FinalNitro", 16);
-			PlayerPrefs.SetFloat("FinalRepairSpeed", 45);
+			PlayerPrefs.SetFloat("FinalArmor", Values.car4_Final_Armor);
+			PlayerPrefs.SetFloat("FinalSpeed", Values.car4_Final_Speed);
+			PlayerPrefs.SetFloat("FinalAcceleration", Values.car4_Final_Acceleration);
+			PlayerPrefs.SetFloat("FinalHandling", Values.car4_Final_Handling);
+			PlayerPrefs.SetFloat("FinalNitro", Values.car4_Final_Nitro);
+			PlayerPrefs.SetFloat("FinalRepairSpeed", Values.car4_Final_RepairSpeed);
 			break;
 
 		   case 4:
@@ -219,19 +219,19 @@ public class CarSelection : MonoBehaviour
 			PlayerPrefs.SetFloat("Car_RepairValue", PlayerPrefs.GetFloat("Car5_RepairSpeedValue"));
 
 			// The Start values repeat the FirstGameRun defaults for car 5.
-			PlayerPrefs.SetFloat("StartArmor", 48);
-			PlayerPrefs.SetFloat("StartSpeed", 104);
-			PlayerPrefs.SetFloat("StartAcceleration", 46);
-			PlayerPrefs.SetFloat("StartHandling", 20);
-			PlayerPrefs.SetFloat("StartNitro", 12);
-			PlayerPrefs.SetFloat("StartRepairSpeed", 50);
+			PlayerPrefs.SetFloat("StartArmor", Values.car5_Start_Armor);
+			PlayerPrefs.SetFloat("StartSpeed", Values.car5_Start_Speed);
+			PlayerPrefs.SetFloat("StartAcceleration", Values.car5_Start_Acceleration);
+			PlayerPrefs.SetFloat("StartHandling", Values.car5_Start_Handling);
+			PlayerPrefs.SetFloat("StartNitro", Values.car5_Start_Nitro);
+			PlayerPrefs.SetFloat("StartRepairSpeed", Values.car5_Start_RepairSpeed);
 
-			PlayerPrefs.SetFloat("FinalArmor", 58);
-			PlayerPrefs.SetFloat("FinalSpeed", 124);
-			PlayerPrefs.SetFloat("FinalAcceleration", 56);
-			PlayerPrefs.SetFloat("FinalHandling", 30);
-			PlayerPrefs.SetFloat("FinalNitro", 20);
-			PlayerPrefs.SetFloat("FinalRepairSpeed", 60);
+			PlayerPrefs.SetFloat("FinalArmor", Values.car5_Final_Armor);
+			PlayerPrefs.SetFloat("FinalSpeed", Values.car5_Final_Speed);
+			PlayerPrefs.SetFloat("FinalAcceleration", Values.car5_Final_Acceleration);
+			PlayerPrefs.SetFloat("FinalHandling", Values.car5_Final_Handling);
+			PlayerPrefs.SetFloat("FinalNitro", Values.car5_Final_Nitro);
+			PlayerPrefs.SetFloat("FinalRepairSpeed", Values.car5_Final_RepairSpeed);
 			break;
 
 		   case 5:
@@ -243,19 +243,19 @@ public class CarSelection : MonoBehaviour
 			PlayerPrefs.SetFloat("Car_RepairValue", PlayerPrefs.GetFloat("Car6_RepairSpeedValue"));
 
 			// The Start values repeat the FirstGameRun defaults for car 6.
-			PlayerPrefs.SetFloat("StartArmor", 55);
-			PlayerPrefs.SetFloat("StartSpeed", 120);
-			PlayerPrefs.SetFloat("StartAcceleration", 55);
-			PlayerPrefs.SetFloat("StartHandling", 22);
-			PlayerPrefs.SetFloat("StartNitro", 14);
-			PlayerPrefs.SetFloat("StartRepairSpeed", 56);
+			PlayerPrefs.SetFloat("StartArmor", Values.car6_Start_Armor);
+			PlayerPrefs.SetFloat("StartSpeed", Values.car6_Start_Speed);
+			PlayerPrefs.SetFloat("StartAcceleration", Values.car6_Start_Acceleration);
+			PlayerPrefs.SetFloat("StartHandling", Values.car6_Start_Handling);
+			PlayerPrefs.SetFloat("StartNitro", Values.car6_Start_Nitro);
+			PlayerPrefs.SetFloat("StartRepairSpeed", Values.car6_Start_RepairSpeed);
 
-			PlayerPrefs.SetFloat("FinalArmor", 65);
-			PlayerPrefs.SetFloat("FinalSpeed", 140);
-			PlayerPrefs.SetFloat("FinalAcceleration", 65);
-			PlayerPrefs.SetFloat("FinalHandling", 33);
-			PlayerPrefs.SetFloat("FinalNitro", 22);
-			PlayerPrefs.SetFloat("FinalRepairSpeed", 68);
+			PlayerPrefs.SetFloat("FinalArmor", Values.car6_Final_Armor);
+			PlayerPrefs.SetFloat("FinalSpeed", Values.car6_Final_Speed);
+			PlayerPrefs.SetFloat("FinalAcceleration", Values.car6_Final_Acceleration);
+			PlayerPrefs.SetFloat("FinalHandling", Values.car6_Final_Handling);
+			PlayerPrefs.SetFloat("FinalNitro", Values.car6_Final_Nitro);
+			PlayerPrefs.SetFloat("FinalRepairSpeed", Values.car6_Final_RepairSpeed);
 			break;
 
 		   case 6:
@@ -267,19 +267,19 @@ public class CarSelection : MonoBehaviour
 			PlayerPrefs.SetFloat("Car_RepairValue", PlayerPrefs.GetFloat("Car7_RepairSpeedValue"));
 
 			// The Start values repeat the FirstGameRun defaults for car 7.
-			PlayerPrefs.SetFloat("StartArmor", 62);
-			PlayerPrefs.SetFloat("StartSpeed", 136);
-			PlayerPrefs.SetFloat("StartAcceleration", 64);
-			PlayerPrefs.SetFloat("StartHandling", 25);
-			PlayerPrefs.SetFloat("StartNitro", 14);
-			PlayerPrefs.SetFloat("StartRepairSpeed", 65);
+			PlayerPrefs.SetFloat("StartArmor", Values.car7_Start_Armor);
+			PlayerPrefs.SetFloat("StartSpeed", Values.car7_Start_Speed);
+			PlayerPrefs.SetFloat("StartAcceleration", Values.car7_Start_Acceleration);
+			PlayerPrefs.SetFloat("StartHandling", Values.car7_Start_Handling);
+			PlayerPrefs.SetFloat("StartNitro", Values.car7_Start_Nitro);
+			PlayerPrefs.SetFloat("StartRepairSpeed", Values.car7_Start_RepairSpeed);
 
-			PlayerPrefs.SetFloat("FinalArmor", 72);
-			PlayerPrefs.SetFloat("FinalSpeed", 156);
-			PlayerPrefs.SetFloat("FinalAcceleration", 74);
-			PlayerPrefs.SetFloat("FinalHandling", 35);
-			PlayerPrefs.SetFloat("FinalNitro", 25);
-			PlayerPrefs.SetFloat("FinalRepairSpeed", 74);
+			PlayerPrefs.SetFloat("FinalArmor", Values.car7_Final_Armor);
+			PlayerPrefs.SetFloat("FinalSpeed", Values.car7_Final_Speed);
+			PlayerPrefs.SetFloat("FinalAcceleration", Values.car7_Final_Acceleration);
+			PlayerPrefs.SetFloat("FinalHandling", Values.car7_Final_Handling);
+			PlayerPrefs.SetFloat("FinalNitro", Values.car7_Final_Nitro);
+			PlayerPrefs.SetFloat("FinalRepairSpeed", Values.car7_Final_RepairSpeed);
 			break;
 
 		   case 7:
@@ -291,19 +291,19 @@ public class CarSelection : MonoBehaviour
 			PlayerPrefs.SetFloat("Car_RepairValue", PlayerPrefs.GetFloat("Car8_RepairSpeedValue"));
 
 			// The Start values repeat the FirstGameRun defaults for car 8.
-			PlayerPrefs.SetFloat("StartArmor", 69);
-			PlayerPrefs.SetFloat("StartSpeed", 152);
-			PlayerPrefs.SetFloat("StartAcceleration", 72);
-			PlayerPrefs.SetFloat("StartHandling", 30);
-			PlayerPrefs.SetFloat("StartNitro", 16);
-			PlayerPrefs.SetFloat("StartRepairSpeed", 70);
+			PlayerPrefs.SetFloat("StartArmor", Values.car8_Start_Armor);
+			PlayerPrefs.SetFloat("StartSpeed", Values.car8_Start_Speed);
+			PlayerPrefs.SetFloat("StartAcceleration", Values.car8_Start_Acceleration);
+			PlayerPrefs.SetFloat("StartHandling", Values.car8_Start_Handling);
+			PlayerPrefs.SetFloat("StartNitro", Values.car8_Start_Nitro);
+			PlayerPrefs.SetFloat("StartRepairSpeed", Values.car8_Start_RepairSpeed);
 
-			PlayerPrefs.SetFloat("FinalArmor", 79);
-			PlayerPrefs.SetFloat("FinalSpeed", 172);
-			PlayerPrefs.SetFloat("FinalAcceleration", 82);
-			PlayerPrefs.SetFloat("FinalHandling", 40);
-			PlayerPrefs.SetFloat("FinalNitro", 27);
-			PlayerPrefs.SetFloat("FinalRepairSpeed", 80);
+			PlayerPrefs.SetFloat("FinalArmor", Values.car8_Final_Armor);
+			PlayerPrefs.SetFloat("FinalSpeed", Values.car8_Final_Speed);
+			PlayerPrefs.SetFloat("FinalAcceleration", Values.car8_Final_Acceleration);
+			PlayerPrefs.SetFloat("FinalHandling", Values.car8_Final_Handling);
+			PlayerPrefs.SetFloat("FinalNitro", Values.car8_Final_Nitro);
+			PlayerPrefs.SetFloat("FinalRepairSpeed", Values.car8_Final_RepairSpeed);
 			break;
 
 		   case 8:
@@ -315,19 +315,19 @@ public class CarSelection : MonoBehaviour
 			PlayerPrefs.SetFloat("Car_RepairValue", PlayerPrefs.GetFloat("Car9_RepairSpeedValue"));
 
 			// The Start values repeat the FirstGameRun defaults for car 9.
-			PlayerPrefs.SetFloat("StartArmor", 76);
-			PlayerPrefs.SetFloat("StartSpeed", 168);
-			PlayerPrefs.SetFloat("StartAcceleration", 81);
-			PlayerPrefs.SetFloat("StartHandling", 32);
-			PlayerPrefs.SetFloat("StartNitro", 17);
-			PlayerPrefs.SetFloat("StartRepairSpeed", 78);
+			PlayerPrefs.SetFloat("StartArmor", Values.car9_Start_Armor);
+			PlayerPrefs.SetFloat("StartSpeed", Values.car9_Start_Speed);
+			PlayerPrefs.SetFloat("StartAcceleration", Values.car9_Start_Acceleration);
+			PlayerPrefs.SetFloat("StartHandling", Values.car9_Start_Handling);
+			PlayerPrefs.SetFloat("StartNitro", Values.car9_Start_Nitro);
+			PlayerPrefs.SetFloat("StartRepairSpeed", Values.car9_Start_RepairSpeed);
 
-			PlayerPrefs.SetFloat("FinalArmor", 86);
-			PlayerPrefs.SetFloat("FinalSpeed", 188);
-			PlayerPrefs.SetFloat("FinalAcceleration", 91);
-			PlayerPrefs.SetFloat("FinalHandling", 44);
-			PlayerPrefs.SetFloat("FinalNitro", 28);
-			PlayerPrefs.SetFloat("FinalRepairSpeed", 87);
+			PlayerPrefs.SetFloat("FinalArmor", Values.car9_Final_Armor);
+			PlayerPrefs.SetFloat("FinalSpeed", Values.car9_Final_Speed);
+			PlayerPrefs.SetFloat("FinalAcceleration", Values.car9_Final_Acceleration);
+			PlayerPrefs.SetFloat("FinalHandling", Values.car9_Final_Handling);
+			PlayerPrefs.SetFloat("FinalNitro", Values.car9_Final_Nitro);
+			PlayerPrefs.SetFloat("FinalRepairSpeed", Values.car9_Final_RepairSpeed);
 			break;
 
 		   case 9:
@@ -339,21 +339,21 @@ public class CarSelection : MonoBehaviour
 			PlayerPrefs.SetFloat("Car_RepairValue", PlayerPrefs.GetFloat("Car10_RepairSpeedValue"));
 
 			// The Start values repeat the FirstGameRun defaults for car 10.
-			PlayerPrefs.SetFloat("StartArmor", 83);
-			PlayerPrefs.SetFloat("StartSpeed", 184);
-			PlayerPrefs.SetFloat("StartAcceleration", 90);
-			PlayerPrefs.SetFloat("StartHandling", 37);
-			PlayerPrefs.SetFloat("StartNitro", 20);
-			PlayerPrefs.SetFloat("StartRepairSpeed", 85);
+			PlayerPrefs.SetFloat("StartArmor", Values.car10_Start_Armor);
+			PlayerPrefs.SetFloat("StartSpeed", Values.car10_Start_Speed);
+			PlayerPrefs.SetFloat("StartAcceleration", Values.car10_Start_Acceleration);
+			PlayerPrefs.SetFloat("StartHandling", Values.car10_Start_Handling);
+			PlayerPrefs.SetFloat("StartNitro", Values.car10_Start_Nitro);
+			PlayerPrefs.SetFloat("StartRepairSpeed", Values.car10_Start_RepairSpeed);
 
 			// Car 10's caps are round numbers: 100, 200, 100, 50, 30 and 100. They are the highest
 			// bounds set for any car.
-			PlayerPrefs.SetFloat("FinalArmor", 100);
-			PlayerPrefs.SetFloat("FinalSpeed", 200);
-			PlayerPrefs.SetFloat("FinalAcceleration", 100);
-			PlayerPrefs.SetFloat("FinalHandling", 50);
-			PlayerPrefs.SetFloat("FinalNitro", 30);
-			PlayerPrefs.SetFloat("FinalRepairSpeed", 100);
+			PlayerPrefs.SetFloat("FinalArmor", Values.car10_Final_Armor);
+			PlayerPrefs.SetFloat("FinalSpeed", Values.car10_Final_Speed);
+			PlayerPrefs.SetFloat("FinalAcceleration", Values.car10_Final_Acceleration);
+			PlayerPrefs.SetFloat("FinalHandling", Values.car10_Final_Handling);
+			PlayerPrefs.SetFloat("FinalNitro", Values.car10_Final_Nitro);
+			PlayerPrefs.SetFloat("FinalRepairSpeed", Values.car10_Final_RepairSpeed);
 			break;
 		}
 	}
