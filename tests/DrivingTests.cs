@@ -1,4 +1,4 @@
-// Jobs 11 to 22 of shared/JOBS.md: the driving scene, entered from the garage as a player does.
+// The driving scene, entered from the garage as a player does.
 using System.Linq;
 using EVP;
 using UnityEngine;
@@ -40,7 +40,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job11_TheChosenCarDrivesWithItsStats()
+		public void TheChosenCarDrivesWithItsStats()
 		{
 			Drive();
 			Assert.Equal("PoliceCar_01", Car.name);
@@ -61,7 +61,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job12_APickupPaysAndMovesToAnotherFreeSpawnPoint()
+		public void APickupPaysAndMovesToAnotherFreeSpawnPoint()
 		{
 			Game game = Drive();
 			string point = ActiveSpawnPoints()[0];
@@ -78,7 +78,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job13_StoppingAtTheMarkerOpensTheMissionPanel()
+		public void StoppingAtTheMarkerOpensTheMissionPanel()
 		{
 			Game game = Drive();
 			string marker = ActiveMarker();
@@ -93,7 +93,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job14_Mission1BringsThePeopleThenPaysAtTheEndMarker()
+		public void Mission1BringsThePeopleThenPaysAtTheEndMarker()
 		{
 			Game game = StartMission(1, car: 0);
 			string end = ActiveMarker();
@@ -111,7 +111,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job15_Mission2CatchesTheEnemyCarAlive()
+		public void Mission2CatchesTheEnemyCarAlive()
 		{
 			Game game = StartMission(2);
 			string enemy = ActiveEnemy();
@@ -124,7 +124,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job16_Mission3PaysOnceTheEnemyCarIsDestroyed()
+		public void Mission3PaysOnceTheEnemyCarIsDestroyed()
 		{
 			Game game = StartMission(3);
 			string enemy = ActiveEnemy();
@@ -135,7 +135,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job17_ContinuePutsTheChaseAwayAndPicksNewMarkers()
+		public void ContinuePutsTheChaseAwayAndPicksNewMarkers()
 		{
 			Game game = StartMission(2);
 			string enemy = ActiveEnemy();
@@ -151,7 +151,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job18_SaveMeWithoutAVideoSaysSo()
+		public void SaveMeWithoutAVideoSaysSo()
 		{
 			Game game = StartMission(1, car: 0).Do("wait 5", "wait 61");
 			Assert.Equal("Mission Failed", Text("Txt_Label"));
@@ -162,7 +162,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job19_SirenSoundsAndAlternatesItsLights()
+		public void SirenSoundsAndAlternatesItsLights()
 		{
 			Game game = Drive().Do("click Btn_Siren");
 			Assert.True(Get<AudioSource>("Siren").isPlaying);
@@ -179,7 +179,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job20_PauseQuitAndSceneButtons()
+		public void PauseQuitAndSceneButtons()
 		{
 			Game game = Drive().Do("click Btn_Pause");
 			Assert.True(Active("Pnl_Pause"));
@@ -203,7 +203,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job21_TouchButtonsReachTheVehicleAndNitroRaisesTopSpeed()
+		public void TouchButtonsReachTheVehicleAndNitroRaisesTopSpeed()
 		{
 			Game game = Drive(car: 1).Do("hold Btn_Race", "hold Btn_Left", "hold Btn_Nitro");
 			VehicleStandardInput input = Car.GetComponent<VehicleStandardInput>();
@@ -221,7 +221,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job22_TheArrowRidesWithTheCarAndPointsAtTheTarget()
+		public void TheArrowRidesWithTheCarAndPointsAtTheTarget()
 		{
 			Game game = Drive(car: 4).Do("goto " + ActiveMarker() + " 10", "wait 0.1");
 			Transform arrow = Object("DirectionalArrow(Clone)").transform;

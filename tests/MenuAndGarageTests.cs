@@ -1,4 +1,4 @@
-// Jobs 1 to 10 of shared/JOBS.md: the main menu and the garage, through the start's own scenes.
+// The main menu and the garage, through the start's own scenes.
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -9,7 +9,7 @@ namespace Tests
 	public class MenuAndGarageTests
 	{
 		[Fact]
-		public void Job01_FaderStartsBlackClearsInASecondAndClosesAgainOnEnd()
+		public void FaderStartsBlackClearsInASecondAndClosesAgainOnEnd()
 		{
 			Game game = new Game();
 			Image fader = Get<Image>("Pnl_Fader");
@@ -25,7 +25,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job02_NextLoadsTheGarageWhileTheFaderCloses()
+		public void NextLoadsTheGarageWhileTheFaderCloses()
 		{
 			Game game = new Game().Do("wait 1", "click Btn_Next", "wait 0.9");
 			Assert.Equal(Scenes.mainMenu, Application.loadedLevelName);
@@ -35,7 +35,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job03_MenuLinksAndQuitPanel()
+		public void MenuLinksAndQuitPanel()
 		{
 			Game game = new Game();
 			// The gameplay UI, were it in this scene, must not break its frames.
@@ -55,7 +55,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job04_FirstRunGrantsMoneyAndDefaultStatsOnce()
+		public void FirstRunGrantsMoneyAndDefaultStatsOnce()
 		{
 			Game game = new Game(1).Do("wait 0.1");
 			Assert.Equal("$ 60000", Text("Txt_MoneyInBank"));
@@ -72,7 +72,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job05_BrowsingShowsEachCarWithItsStatsLockAndPriceAndWraps()
+		public void BrowsingShowsEachCarWithItsStatsLockAndPriceAndWraps()
 		{
 			Game game = new Game(1).Do("click Btn_NextCar");
 			Assert.True(Active("PoliceCar_02"));
@@ -90,7 +90,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job06_BuyingACarUnlocksItAndChargesItsPrice()
+		public void BuyingACarUnlocksItAndChargesItsPrice()
 		{
 			Game game = new Game(1);
 			PlayerPrefs.SetInt("CurrentMoney", 120000);
@@ -102,7 +102,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job07_AnUpgradeRaisesTheStatChargesItAndStaysWithItsCar()
+		public void AnUpgradeRaisesTheStatChargesItAndStaysWithItsCar()
 		{
 			Game game = new Game(1).Do("click Btn_Upgrade", "click Btn_UpgradeArmor");
 			Assert.Equal("Buy Armor\nPrice: 1000", Text("Btn_BuyArmor/Text"));
@@ -122,7 +122,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job08_GarageButtons()
+		public void GarageButtons()
 		{
 			Game game = new Game(1).Do("click Btn_Upgrade");
 			Assert.True(Active("Pnl_SubMenuUpgrade"));
@@ -145,7 +145,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job09_CarsStandEvenlyOnTheEllipseFacingOutward()
+		public void CarsStandEvenlyOnTheEllipseFacingOutward()
 		{
 			new Game(1).Do("wait 0.1");
 			for (int i = 0; i < 10; i++)
@@ -165,7 +165,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Job10_TorchSliderSetsTheIntensityWithinItsRange()
+		public void TorchSliderSetsTheIntensityWithinItsRange()
 		{
 			new Game(1).Do("slide 5");
 			Assert.Equal(5f, Get<Torchelight>("Torch").IntensityLight);

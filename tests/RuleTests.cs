@@ -1,4 +1,4 @@
-// The rules, branches and error paths that the jobs rest on.
+// The game's rules, branches and error paths, behind the features that the other tests run.
 using System.Linq;
 using EVP;
 using UnityEngine;
